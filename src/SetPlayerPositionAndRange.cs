@@ -9,6 +9,9 @@ public class SetPlayerPositionAndRange : MonoBehaviour {
     FPSController _fPSController;
     DestroyUsedItems _destroyUsedItems;
     TerroistAnimController _terroistAnimController;
+    void Start() {
+        SetPositionAndRange(MissionController.Instance.selectedMission, MissionController.Instance.selectedLevel);
+    }
     #region Code Refactore
     /// <summary>
     /// Called once per stage start. Each case fetches FPSController itself, so a case that sets no
@@ -24,8 +27,8 @@ public class SetPlayerPositionAndRange : MonoBehaviour {
                         // the yaw and rotationYtemp the pitch. Keep the two in step or the view
                         // jumps on the first mouse move.
                         _fPSController.FPSmain.transform.localEulerAngles = new Vector3(16, -7, 0);
-                        _fPSController.rotationXtemp = 16;
-                        _fPSController.rotationYtemp = -7;
+                        _fPSController.rotationXtemp = -7;
+                        _fPSController.rotationYtemp = 16;
                         // The X limits bound yaw around the starting yaw. Here the start of -7
                         // lies inside -40..20.
                         _fPSController.minimumX = -40;

@@ -60,23 +60,10 @@ public class Terrorist_Move_Towords : MonoBehaviour {
 				}
 				// The pause is read from invoke_time at the index of the point just reached. The
 				// index is advanced after scheduling, so reaching point 0 waits invoke_time[0] and
-				// then heads to point 1.
-				Invoke("set_next_target", invoke_time [current_target_no]);
+				// then heads to point 1. Nothing is scheduled after the last point.
+				if(current_target_no + 1 < target_pts.Length)
+					Invoke("set_next_target", invoke_time [current_target_no]);
 				current_target_no++;
-			}
-			else
-			{
-				move_next_target = false;
-
-				if(agent != null)
-				{
-					if(agent.hasPath)
-					{
-						agent.ResetPath();
-						agent.Stop(true);
-					}
-				}
-
 			}
 		}
 	}

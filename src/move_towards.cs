@@ -134,24 +134,13 @@ public class move_towards : MonoBehaviour {
 
 					// The wait uses the index of the point just reached. For example, reaching
 					// point 1 waits invoke_time[1] before point 2.
-					Invoke("set_next_target", invoke_time [current_target_no]);
+					// A walker with a protocol waits at an officer's point until end_protocol.
+					waiting_for_officer = having_protocol && wait_for_officer [current_target_no];
+					if(!waiting_for_officer)
+						Invoke("set_next_target", invoke_time [current_target_no]);
 					current_target_no++;
 				}
 
-			}
-			else
-			{
-				move_to_next_target = false;
-				
-				if(agent.hasPath)
-				{
-					agent.ResetPath();
-					agent.Stop(true);
-				}
-				
-				if(anim != null){
-				anim.SetFloat("Speed", 0);
-				}
 			}
 		}
 	}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class GunHanddle : MonoBehaviour {
+
+	public Animator cameraAnimator;
+
+	public void PlayCameraShakeAnimation () {
+		cameraAnimator.SetTrigger("Shake");
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI's UILabel: its text, with NGUI's colour markup.
+using UnityEngine;
+
+public class UILabel : MonoBehaviour {
+	public string text;
+}

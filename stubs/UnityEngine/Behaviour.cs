@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.Behaviour: a component that can be switched off.
+namespace UnityEngine {
+	public class Behaviour : Component {
+		public bool enabled = true;
+	}
+}

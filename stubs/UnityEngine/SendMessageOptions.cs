@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.SendMessageOptions.
+namespace UnityEngine {
+	public enum SendMessageOptions {
+		DontRequireReceiver
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.TouchPhase.
+namespace UnityEngine {
+	public enum TouchPhase {
+		Began,
+		Moved
+	}
+}
