@@ -26,9 +26,7 @@ public static class Program {
 			At(frame, 1100, "the player lowers the scope", () => Find<Gun>("Gun").Zooming = false);
 			At(frame, 1250, "the officer ends the protocol", () => Find<move_towards>("Walker").end_protocol());
 			At(frame, 1500, "the zoom slider goes to half", () => Find<UISlider>("ZoomSlider").value = 0.5f);
-			GameObject target = GameObject.FindGameObjectWithTag("Enemies");
-			At(frame, 1750, "the last bullet hits " + (target == null ? "no one" : target.name),
-				() => { if (target != null) target.GetComponent<TerroistAnimController>().DisableAllAnimtionsOnLastBulletHit(); });
+			At(frame, 1750, "the player fires the last bullet", LastBullet);
 			Engine.Frame(0.02f);
 			if (frame % 50 == 0) {
 				Report(frame / 50);
@@ -40,6 +38,14 @@ public static class Program {
 		if (frame == at) {
 			Console.WriteLine(at / 50f + "s: " + what);
 			action();
+		}
+	}
+
+	static void LastBullet () {
+		GameObject target = GameObject.FindGameObjectWithTag("Enemies");
+		Console.WriteLine("    it hits " + (target == null ? "no one" : target.name));
+		if (target != null) {
+			target.GetComponent<TerroistAnimController>().DisableAllAnimtionsOnLastBulletHit();
 		}
 	}
 
