@@ -1,7 +1,6 @@
 // Stand-in for UnityEngine.TouchPhase.
 namespace UnityEngine {
 	public enum TouchPhase {
-		Began,
 		Moved
 	}
 }
