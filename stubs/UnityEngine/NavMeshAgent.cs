@@ -2,7 +2,7 @@
 namespace UnityEngine {
 	public class NavMeshAgent : Behaviour {
 		public float speed = 3.5f;
-		public bool hasPath { get; private set; }
+		bool hasPath;
 		Vector3 destination;
 		bool stopped;
 
