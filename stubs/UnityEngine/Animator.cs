@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 
 namespace UnityEngine {
-	public class Animator : Behaviour {
+	public class Animator : Component {
 		Dictionary<string, bool> bools = new Dictionary<string, bool>();
 		Dictionary<string, float> floats = new Dictionary<string, float>();
 		public float speed = 1;

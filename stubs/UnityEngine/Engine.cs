@@ -36,10 +36,9 @@ namespace UnityEngine {
 			Application.platform = RuntimePlatform.Android;
 		}
 
-		// Scripts of the scene: with running, only the enabled ones on active objects.
+		// Scripts of the scene: with running, only those on active objects.
 		static List<MonoBehaviour> Behaviours (bool running) {
-			return GameObject.scene.Where(o => o.activeSelf || !running).SelectMany(o => o.components.OfType<MonoBehaviour>())
-				.Where(b => b.enabled || !running).ToList();
+			return GameObject.scene.Where(o => o.activeSelf || !running).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 		}
 	}
 }

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
-	public class MonoBehaviour : Behaviour {
+	public class MonoBehaviour : Component {
 		class Pending {
 			public float due;
 			public string methodName;

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.NavMeshAgent: walks its transform straight to the destination at speed.
 namespace UnityEngine {
-	public class NavMeshAgent : Behaviour {
+	public class NavMeshAgent : Component {
 		public float speed = 3.5f;
 		bool hasPath;
 		Vector3 destination;
@@ -23,7 +23,7 @@ namespace UnityEngine {
 		}
 
 		internal void Step () {
-			if (enabled && hasPath && !stopped) {
+			if (hasPath && !stopped) {
 				transform.position = Vector3.MoveTowards(transform.position, destination, speed * Time.deltaTime);
 			}
 		}
