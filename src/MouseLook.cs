@@ -43,7 +43,8 @@ public class MouseLook : MonoBehaviour
 		if (Application.platform == RuntimePlatform.Android) {
 		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Moved){
 			
-			_gun = GameObject.FindGameObjectWithTag("Gun").GetComponent<Gun>();
+			GameObject gunObject = GameObject.FindGameObjectWithTag("Gun");
+			_gun = gunObject != null ? gunObject.GetComponent<Gun>() : null;
 			
 			if(axes == RotationAxes.MouseXAndY)
             {
@@ -66,6 +67,7 @@ public class MouseLook : MonoBehaviour
 			
 				rotationXtemp += (Input.GetTouch(0).deltaPosition.x * sensitivityX * +1) + noisedeltaX;
 				rotationYtemp += (Input.GetTouch(0).deltaPosition.y * sensitivityY * +1) + noisedeltaY;
+				rotationYtemp = Mathf.Clamp (rotationYtemp, minimumY, maximumY);
 
 				// Each step, the angle moves a third of the way toward the accumulated drag
 				// target.

@@ -20,7 +20,7 @@ public class TerroistAnimController : MonoBehaviour {
 	int delayChoice;
 	// Use this for initialization
 	void Start () {
-        defPos=gameObject.transform.localPosition;
+        defPos=gameObject.transform.position;
 		_animator = gameObject.GetComponent<Animator> ();
         CheckChapterAndStageNumber();
 		myMove = gameObject.GetComponent<SWS.splineMove>();
@@ -78,8 +78,6 @@ public class TerroistAnimController : MonoBehaviour {
 			
             if (!isDie && haveToReset && !isGoldenBulletFired)
             {
-                // defPos was captured as localPosition but is written back as world position. The
-                // two agree only when the parent has no offset.
                 gameObject.transform.position = defPos;
             }	
 			_animator.SetBool ("CrouchShoot",false);
@@ -141,6 +139,9 @@ public class TerroistAnimController : MonoBehaviour {
 
 	}
     void InvokeStarter() {
+        // After the last bullet, a coroutine still running schedules no further attack.
+        if (isGoldenBulletFired)
+            return;
         // Random.Range with ints excludes the upper bound, so this yields 0..4 and the final else
         // branch never runs.
         delayChoice = Random.Range(0,5);
@@ -171,8 +172,8 @@ public class TerroistAnimController : MonoBehaviour {
 	{
 		isGoldenBulletFired = true;
         CancelInvoke("CoRoutineStarter");
-        // Nothing is scheduled by Invoke("InvokeStarter"), so this cancel has no effect. A
-        // coroutine still running can call InvokeStarter directly and schedule again.
+        CancelInvoke("Generate_DamageToPlayer");
+        // Nothing is scheduled by Invoke("InvokeStarter"), so this cancel has no effect.
         CancelInvoke("InvokeStarter");
 		_animator.speed=0;
 	}

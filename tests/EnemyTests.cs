@@ -74,12 +74,19 @@ public class EnemyTests : SceneTest {
 		Assert.True(player.health < 90);
 	}
 
-	[Fact]
-	public void TheLastBulletCancelsTheAttackAndFreezesTheEnemy () {
+	// Between attacks, or during one with its shot and the next attack still to come.
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void TheLastBulletCancelsTheAttackAndFreezesTheEnemy (bool duringAnAttack) {
 		TerroistAnimController enemy = StartStage(1, 1, 1);
-		Play(3);
+		if (duringAnAttack)
+			PlayUntil(() => Shooting(enemy), 20);
+		else
+			Play(3);
 		enemy.DisableAllAnimtionsOnLastBulletHit();
 		Assert.Equal(0, enemy.GetComponent<Animator>().speed);
+		PlayUntil(() => !Shooting(enemy), 5);
 		Assert.False(PlayUntil(() => Shooting(enemy), 15));
 		Assert.Equal(100, player.health);
 	}

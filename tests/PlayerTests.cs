@@ -72,6 +72,21 @@ public class PlayerTests : SceneTest {
 		GameObject.FindGameObjectWithTag("Gun").GetComponent<Gun>().Zooming = true;
 		Play(0.02f, Drag(10, 0));
 		Assert.Equal(-175.2, look.rotationXtemp, 1);
+
+		// With no gun in the scene, the last sensitivity holds.
+		GameObject.FindGameObjectWithTag("Gun").tag = "Untagged";
+		Play(0.02f, Drag(10, 0));
+		Assert.Equal(-174.4, look.rotationXtemp, 1);
+	}
+
+	[Fact]
+	public void TouchLookLeavesThePitchLimitAsSoonAsTheDragTurnsBack () {
+		StartStage(1, 1);
+		MouseLook look = GameObject.Find("Main Camera").GetComponent<MouseLook>();
+		Play(1, Drag(0, 1000));
+		Assert.Equal(60, look.rotationY, 3);
+		Play(0.02f, Drag(0, -50));
+		Assert.Equal(53, look.rotationY, 0);
 	}
 
 	[Fact]
