@@ -16,7 +16,7 @@ public class TerroistAnimController : MonoBehaviour {
 	bool pointnotchange = false;
 	bool isRun = false;
 	SWS.splineMove myMove;
-	int _chapterNumber, _wayPoint, _factor;
+	int _chapterNumber, _stageNumber, _factor;
 	int delayChoice;
 	// Use this for initialization
 	void Start () {
@@ -29,14 +29,14 @@ public class TerroistAnimController : MonoBehaviour {
     void CheckChapterAndStageNumber()
     {
         _chapterNumber = MissionController.Instance.selectedMission;
-        _wayPoint = MissionController.Instance.selectedLevel;
+        _stageNumber = MissionController.Instance.selectedLevel;
 
         // Integer division: chapter 3, level 5 gives 15/3 = 5 seconds taken off every delay.
         // Delays can reach zero or below in later stages, e.g. 2-5 = -3.
-        _factor = _chapterNumber*_wayPoint/3;
+        _factor = _chapterNumber*_stageNumber/3;
         // In chapter 2 stage 5 only, enemies keep their moved position after each attack instead
         // of snapping back.
-        if (_chapterNumber == 2 && _wayPoint == 5) {
+        if (_chapterNumber == 2 && _stageNumber == 5) {
             haveToReset = false;
         } else {
             haveToReset = true;
