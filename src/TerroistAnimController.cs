@@ -51,10 +51,10 @@ public class TerroistAnimController : MonoBehaviour {
 		_player = GameObject.FindGameObjectWithTag ("Player");
 		_playerManager=_player.GetComponent<PlayerManager>();
         isPlayerActive = true;
-        StartCoroutine(Abc());
+        StartCoroutine(StartAttacksAfterDelay());
 	}
   
-    IEnumerator Abc() {
+    IEnumerator StartAttacksAfterDelay() {
         yield return new WaitForSeconds(2.5f);
         InvokeStarter();
     }
