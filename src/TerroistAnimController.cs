@@ -186,7 +186,7 @@ public class TerroistAnimController : MonoBehaviour {
 		    // While a blood splatter exists, further shots do no damage, which limits hits to one
 		    // per splatter lifetime.
 		    if (GameObject.FindGameObjectWithTag ("PlayerBloodSplatter") == null) {
-			        GameObject prefabRef = Instantiate (Resources.Load ("Player_BloodSplatter") , new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0)) as GameObject;
+			        Instantiate (Resources.Load ("Player_BloodSplatter") , Vector3.zero, Quaternion.Euler (0, 0, 0));
 			        if (_playerManager != null) {
 				        _playerManager.DamageToPlayer ();
 				        _player.GetComponent<GunHanddle> ().PlayCameraShakeAnimation ();
