@@ -497,7 +497,7 @@ public class SetPlayerPositionAndRange : MonoBehaviour {
                 break;
         }
         // Must run after the limits are set. Enemies start shooting 2.5 seconds after this call.
-        SetEnemiesPosition();
+        StartEnemies();
         // FindGameObjectWithTag returns null if no object carries the tag, and GetComponent would
         // then throw before the null check. The check below only covers a missing component.
         _destroyUsedItems=GameObject.FindGameObjectWithTag("MissionProps").GetComponent<DestroyUsedItems>();
@@ -512,7 +512,7 @@ public class SetPlayerPositionAndRange : MonoBehaviour {
     /// Starts only the enemies active at this moment. Inactive ones never get PlayTerrositAnim from
     /// here.
     /// </summary>
-    void SetEnemiesPosition() {
+    void StartEnemies() {
         GameObject[] Enemies = GameObject.FindGameObjectsWithTag("Enemies");
         foreach (GameObject item in Enemies) {
             if (item.activeInHierarchy) {
