@@ -36,7 +36,7 @@ public class zoom_lebel : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The slider range 0..1 maps to 1x..max_zoom_value. The label markup makes the x red.
-		float a = 1 + slider_script.value * (max_zoom_value - 1);
-		label_of_zoom.text = a.ToString("0") +"[FF0000]x[-]";
+		float zoom = 1 + slider_script.value * (max_zoom_value - 1);
+		label_of_zoom.text = zoom.ToString("0") +"[FF0000]x[-]";
 	}
 }
